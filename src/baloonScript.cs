@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class baloonScript : MonoBehaviour
+{
+	Rigidbody rb;
+	public AudioClip clip;
+	// Use this for initialization
+	void Start ()
+	{
+		rb = GetComponent<Rigidbody> ();
+	}
+
+	float val=300;
+	/// <summary>
+	/// Only a trigger tagged FishFront plays the clip and hands the balloon over to physics.
+	/// </summary>
+	void OnTriggerEnter (Collider col)
+	{
+		if (col.gameObject.tag == "FishFront") {
+			AudioManager._Instance.OnHuntingFishSound (clip);
+			rb.AddForce (Vector3.up * val,ForceMode.Acceleration);
+			rb.useGravity = true;
+			rb.isKinematic = false;
+		}
+	}
+}
