@@ -150,7 +150,7 @@ public class GamePlayController : MonoBehaviour {
     }
     public void OnRestart(){
 		if (AudioManager._Instance != null) {
-			AudioManager._Instance.adSource [0].volume = 1.0f;
+			AudioManager._Instance.adSource [1].volume = 1.0f;
 			AudioManager._Instance.buttonSound ();
 		}
 		pausePanel.SetActive (false);
