@@ -52,6 +52,17 @@ public abstract class Game : IDisposable {
 		}
 	}
 
+	// Plays the level to its target, then waits past the fade for the rate dialog or the complete panel.
+	protected string PlayThrough(string mode, int level){
+		StartLevel(mode, level);
+		if (mode == "hunting") {
+			Finish("Human", Constant.enemyArr[level - 1]);
+		} else {
+			Finish("Ring", Constant.ringArr[level - 1]);
+		}
+		return Run("wait 3.1");
+	}
+
 	public void Dispose(){
 		Engine.Out = Console.Out;
 		File.Delete(prefs);

@@ -125,9 +125,7 @@ public class JobTests : Game {
 
 	[Fact]
 	public void RateDialogLeadsToTheCompletePanel(){
-		StartLevel("hunting", 1);
-		Finish("Human", 3);
-		Run("wait 3.1");
+		PlayThrough("hunting", 1);
 		Assert.Contains("RateDialog", Show());
 		string rate = Run("click Rate");
 		Assert.Contains(RateLink, rate);
@@ -164,9 +162,8 @@ public class JobTests : Game {
 		Saved("hLevelSelection", 9);
 		Saved("hLevelComplete", 10);
 		PlayerPrefs.SetString("RateUs", "yes");
-		StartLevel("hunting", 9);
-		Finish("Human", 45);
-		Run("wait 3.1", "click Next");
+		PlayThrough("hunting", 9);
+		Run("click Next");
 		Assert.Equal(10, PlayerPrefs.GetInt("hLevelSelection"));
 		string panel = Show();
 		Assert.DoesNotContain("ModePanel", panel);

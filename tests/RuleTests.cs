@@ -38,37 +38,30 @@ public class RuleTests : Game {
 	public void NextLevelUnlocksOnlyWhenTheHighestIsBeatenAndNeverPastTen(){
 		PlayerPrefs.SetString("RateUs", "yes");
 		Saved("hLevelComplete", 3);
-		StartLevel("hunting", 1);
-		Finish("Human", 3);
-		Run("wait 3.1");
+		PlayThrough("hunting", 1);
 		Assert.Equal(3, PlayerPrefs.GetInt("hLevelComplete"));
 		Assert.Equal(1, PlayerPrefs.GetInt("hLevelSelection"));
 
 		Saved("hLevelComplete", 10);
 		Run("click Menu");
-		StartLevel("hunting", 10);
-		Finish("Human", 50);
-		Run("wait 3.1");
+		PlayThrough("hunting", 10);
 		Assert.Contains("CompletePanel", Show());
 		Assert.Equal(10, PlayerPrefs.GetInt("hLevelComplete"));
 	}
 
 	[Fact]
 	public void RateDialogShowsUntilRateOrNever(){
-		StartLevel("fun", 1);
-		Finish("Ring", 2);
-		Run("wait 3.1", "click Later");
+		PlayThrough("fun", 1);
+		Run("click Later");
 		Assert.Contains("CompletePanel", Show());
 		Assert.Equal("no", PlayerPrefs.GetString("RateUs"));
 		Run("click Menu");
-		StartLevel("fun", 1);
-		Finish("Ring", 2);
-		Run("wait 3.1", "click Never");
+		PlayThrough("fun", 1);
+		Run("click Never");
 		Assert.Equal("yes", PlayerPrefs.GetString("RateUs"));
 		Run("click Menu");
-		StartLevel("fun", 1);
-		Finish("Ring", 2);
-		string third = Run("wait 3.1", "show");
+		PlayThrough("fun", 1);
+		string third = Show();
 		Assert.DoesNotContain("RateDialog", third);
 		Assert.Contains("CompletePanel", third);
 	}
