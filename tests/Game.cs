@@ -17,6 +17,7 @@ public abstract class Game : IDisposable {
 	protected Game(){
 		Engine.Out = output;
 		PlayerPrefs.path = prefs;
+		Engine.Reset();
 	}
 
 	// Saved progress from an earlier play, written before the game starts.
