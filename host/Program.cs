@@ -113,7 +113,7 @@ public class Player {
 			}
 		}
 		if (body && !body.isKinematic) {
-			line += " (handed to physics)";
+			line += " (handed to physics, force " + body.force + ")";
 		}
 		if (obj.name == "Whale" || obj.name == "Camera") {
 			line += " at " + obj.transform.position;

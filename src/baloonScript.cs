@@ -18,9 +18,10 @@ public class baloonScript : MonoBehaviour
 	{
 		if (col.gameObject.tag == "FishFront") {
 			AudioManager._Instance.OnHuntingFishSound (clip);
+			// A kinematic body ignores forces, so it is handed to physics before the push.
+			rb.isKinematic = false;
 			rb.AddForce (Vector3.up * val,ForceMode.Acceleration);
 			rb.useGravity = true;
-			rb.isKinematic = false;
 		}
 	}
 }

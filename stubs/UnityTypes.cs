@@ -229,14 +229,16 @@ namespace UnityEngine {
 		Acceleration
 	}
 
-	// No physics is simulated: the body keeps what it is given.
+	// No physics is simulated: the body keeps what it is given, except that a kinematic body takes no force.
 	public class Rigidbody : Component {
 		public bool useGravity;
 		public bool isKinematic;
 		public Vector3 force;
 
 		public void AddForce(Vector3 added, ForceMode mode){
-			force += added;
+			if (!isKinematic) {
+				force += added;
+			}
 		}
 	}
 

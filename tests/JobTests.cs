@@ -105,7 +105,7 @@ public class JobTests : Game {
 		Assert.Contains("[sound] balloon", Run("touch Balloon"));
 		string level = Show();
 		Assert.Contains("Kills \"1/2\"", level);
-		Assert.Contains("Balloon (handed to physics)", level);
+		Assert.Contains("Balloon (handed to physics, force (0.00, 300.00, 0.00))", level);
 	}
 
 	[Fact]
