@@ -118,6 +118,8 @@ public class GamePlayController : MonoBehaviour {
         if (Constant.TotalRing <= Constant.RingCount && !Constant.isGameOver)
         {
             Constant.isGameOver = true;
+            // The countdown stops with the win, so time running out later cannot fail the level.
+            Constant.isTimeStart = false;
             StartCoroutine(OnRateShown());
         }
 

@@ -126,7 +126,9 @@ public class JobTests : Game {
 	[Fact]
 	public void RateDialogLeadsToTheCompletePanel(){
 		PlayThrough("hunting", 1);
-		Assert.Contains("RateDialog", Show());
+		string open = Run("wait 60", "show");
+		Assert.Contains("RateDialog", open);
+		Assert.DoesNotContain("FailPanel", open);
 		string rate = Run("click Rate");
 		Assert.Contains(RateLink, rate);
 		Assert.Equal("yes", PlayerPrefs.GetString("RateUs"));
