@@ -162,6 +162,8 @@ public class GamePlayController : MonoBehaviour {
 		}
 		AdsNetwork.ShowNonIncentiveAd ("chartboost");
 		loading.SetActive(true);
+		// Pause and fail leave the time scale near zero; free mode's loading in scene 1 needs it back.
+		Time.timeScale = 1.0f;
 		Application.LoadLevel(1);
 	}
 	public void OnResume(){

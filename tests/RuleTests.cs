@@ -77,9 +77,10 @@ public class RuleTests : Game {
 	}
 
 	[Fact]
-	public void MusicPlaysAgainAfterPauseThenRestart(){
+	public void MusicAndTimeComeBackAfterPauseThenRestart(){
 		StartLevel("hunting", 1);
 		Run("click Pause", "click Restart");
 		Assert.Contains("Game playing music", Show());
+		Assert.Contains("[scene] FreeMode", Run("click free", "click ModeNext", "wait 6"));
 	}
 }
