@@ -172,6 +172,13 @@ public class GamePlayController : MonoBehaviour {
 			AudioManager._Instance.adSource[1].volume = 1.0f;
 			AudioManager._Instance.buttonSound();
 		}
+		// Undoes what OnPause and SetTimeScale turned off.
+		if(GameObject.Find("As")){
+			GameObject.Find("As").GetComponent<AudioSource>().volume = 1.0f;
+		}
+		if(HelicoterObj){
+			HelicoterObj.SetActive(true);
+		}
 		pausePanel.SetActive (false);
 	}
 	public void OnPause(){

@@ -156,6 +156,7 @@ public class JobTests : Game {
 		string resumed = Run("click Resume", "show");
 		Assert.Contains("time scale 1", resumed);
 		Assert.Contains("Game playing music", resumed);
+		Assert.Equal(1f, GameObject.Find("As").GetComponent<AudioSource>().volume);
 		Assert.Contains("[scene] MainMenu", Run("click Pause", "click Menu"));
 	}
 
