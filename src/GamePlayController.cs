@@ -24,11 +24,11 @@ public class GamePlayController : MonoBehaviour {
 	public GameObject userGuidPanel;
 	private int tempLevelNo = 1;
 	private int levelCount;
-	private string st = string.Empty;
+	private string timeText = string.Empty;
 	private string levelName;
-	private float Minuts;
+	private float Minutes;
 	private float Hours;
-	private float Secont;
+	private float Seconds;
 	private bool isGameFail;
 	private bool isAdDisplay;
 	private int Clevel;
@@ -132,18 +132,17 @@ public class GamePlayController : MonoBehaviour {
 			
 			// deltaTime is scaled, so while SetTimeScale is in force the countdown barely moves.
 			totalTime =totalTime- Time.deltaTime;
+			CalculateTime ();
+			timeText = string.Empty;
+			// Seconds are not zero-padded: 65.4 s shows as "1:5".
+			timeText += (int)Minutes;
+			timeText += ":";
+			timeText += (int)Seconds;
+            if(lblTime)
+			lblTime.text = timeText;
 			// The cast truncates toward zero: 0.7 s and -0.5 s both give 0. OnFail therefore runs
 			// on every frame of that window, and its isLevelFail check limits the ad to one.
-			int val = (int)totalTime;
-			CalculateTime ();
-			st = string.Empty;
-			// Seconds are not zero-padded: 65.4 s shows as "1:5".
-			st += (int)Minuts;
-			st += ":";
-			st += (int)Secont;
-            if(lblTime)
-			lblTime.text = st;
-			if(val == 0 && !Constant.isTimeUp)
+			if((int)totalTime == 0 && !Constant.isTimeUp)
 			{
 				OnFail();
             }
@@ -311,11 +310,11 @@ public class GamePlayController : MonoBehaviour {
 
 	void CalculateTime(){
 		
-			// Minuts holds fractional total minutes and is cast only for display. Example: 125 s
-			// gives Minuts 2.08 and Secont 5.
-			Minuts =totalTime/60;
-			Hours = Minuts/60;
-			Secont = totalTime%60;
+			// Minutes holds fractional total minutes and is cast only for display. Example: 125 s
+			// gives Minutes 2.08 and Seconds 5.
+			Minutes =totalTime/60;
+			Hours = Minutes/60;
+			Seconds = totalTime%60;
 		
 	}
 	void SetTimeScale(){
@@ -334,23 +333,23 @@ public class GamePlayController : MonoBehaviour {
 	/// </summary>
 	void ReverseAnimateObject(GameObject obj){
 		Animation anim = obj.GetComponent<Animation>();
-		string tempStr = string.Empty;
+		string animName = string.Empty;
 		foreach(AnimationState state in anim) {
-			tempStr = state.name;
+			animName = state.name;
 		}
-		anim[tempStr].speed = -1;
-		anim[tempStr].time = anim[tempStr].length;
-		anim.Play(tempStr);
+		anim[animName].speed = -1;
+		anim[animName].time = anim[animName].length;
+		anim.Play(animName);
 	}
 	
 	void FarwordAnimateObject(GameObject obj){
 		obj.SetActive(true);
 		Animation anim = obj.GetComponent<Animation>();
-		string tempStr = string.Empty;
+		string animName = string.Empty;
 		foreach(AnimationState state in anim) {
-			tempStr = state.name;
+			animName = state.name;
 		}
-		anim[tempStr].speed = 1;
-		anim.Play(tempStr);
+		anim[animName].speed = 1;
+		anim.Play(animName);
 	}
 } 
