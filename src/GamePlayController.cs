@@ -342,7 +342,7 @@ public class GamePlayController : MonoBehaviour {
 		anim.Play(animName);
 	}
 	
-	void FarwordAnimateObject(GameObject obj){
+	void ForwardAnimateObject(GameObject obj){
 		obj.SetActive(true);
 		Animation anim = obj.GetComponent<Animation>();
 		string animName = string.Empty;

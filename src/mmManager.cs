@@ -18,7 +18,7 @@ public class mmManager : MonoBehaviour
 		// until No clears it.
 		if (Input.GetKeyDown (KeyCode.Escape) && !isExitPanelshown) {
 			isExitPanelshown = true;
-			FarwordAnimateObject (mainPanel);
+			ForwardAnimateObject (mainPanel);
 			AdsNetwork.ShowNonIncentiveAd ("unity");
 		}
 	}
@@ -28,7 +28,7 @@ public class mmManager : MonoBehaviour
 		switch (obj.name) {
 		case "Play":
 			AudioManager._Instance.buttonSound ();
-			FarwordAnimateObject (mainPanel);
+			ForwardAnimateObject (mainPanel);
 			// The 0.6 second delay lets the panel animation play before the scene changes.
 			Invoke ("loadNextLevel", 0.6f);
 			return;
@@ -74,7 +74,7 @@ public class mmManager : MonoBehaviour
 		anim.Play (animName);
 	}
 
-	void FarwordAnimateObject (GameObject obj)
+	void ForwardAnimateObject (GameObject obj)
 	{
 		obj.SetActive (true);
 		Animation anim = obj.GetComponent<Animation> ();
