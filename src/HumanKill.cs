@@ -21,7 +21,7 @@ public class HumanKill : MonoBehaviour {
 			}
 			gameObject.transform.GetChild(0).gameObject.SetActive(false);
 			Constant.RingCount += 1;
-			GameObject obj = (GameObject) Instantiate(blood, col.gameObject.transform.position, col.gameObject.transform.rotation);
+			GameObject obj = Instantiate(blood, col.gameObject.transform.position, col.gameObject.transform.rotation);
 			Destroy(obj, 2.0f);
 			// This outlives the 2 s blood effect slightly.
 			Destroy(gameObject,2.2f);

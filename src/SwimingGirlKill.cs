@@ -20,7 +20,7 @@ public class SwimingGirlKill : MonoBehaviour {
                 skin.SetActive(false);
             }
 			Constant.RingCount += 1;
-			GameObject obj = (GameObject) Instantiate(blood, col.gameObject.transform.position, col.gameObject.transform.rotation);
+			GameObject obj = Instantiate(blood, col.gameObject.transform.position, col.gameObject.transform.rotation);
 			Destroy(obj, 2.0f);
 			// The parent is destroyed, so the script's object needs a parent; the whole swimmer
 			// goes with it.

@@ -47,11 +47,11 @@ namespace UnityEngine {
 			root.gameObject.kept = true;
 		}
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation){
-			GameObject copy = Engine.Copy((GameObject) original, null);
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object {
+			GameObject copy = Engine.Copy(original as GameObject, null);
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			return copy;
+			return copy as T;
 		}
 	}
 
