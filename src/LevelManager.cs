@@ -12,7 +12,7 @@ public class LevelManager : MonoBehaviour {
 	public GameObject[] replaceImage;
 	public GameObject _next;
 	public Image bar;
-	private float perx;
+	private float percent;
 	public Vector3[] pos;
 	
 	
@@ -133,13 +133,13 @@ public class LevelManager : MonoBehaviour {
 	/// number, so the == tests do hit 60 and 100.
 	/// </summary>
 	void ProgressBarCount(){
-		perx += 10;
-		if(perx == 60){
+		percent += 10;
+		if(percent == 60){
 			ActivateScene();
-		}else if(perx == 100){
+		}else if(percent == 100){
 			CancelInvoke("ProgressBarCount");
 		}
-		bar.GetComponent<Image>().fillAmount = perx / 100.0f;
+		bar.fillAmount = percent / 100.0f;
 	}
 
 

@@ -8,7 +8,7 @@ public class Loading : MonoBehaviour {
 	private string sceneName = string.Empty;
 	private string str = string.Empty;
 	private AsyncOperation async = null;
-	private float perx;
+	private float percent;
 	public Image bar;
 	
 	/// <summary>
@@ -61,17 +61,17 @@ public class Loading : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// The first tick runs at once, so perx reaches 60 on the sixth tick, about 5 s in, and
+	/// The first tick runs at once, so percent reaches 60 on the sixth tick, about 5 s in, and
 	/// activation is released then.
 	/// </summary>
 	void ProgressBarCount(){
-		perx += 10;
-		if(perx == 60){
+		percent += 10;
+		if(percent == 60){
 			ActivateScene();
-		}else if(perx == 100){
+		}else if(percent == 100){
 			CancelInvoke("ProgressBarCount");
 		}
-		bar.GetComponent<Image>().fillAmount = perx / 100.0f;
+		bar.fillAmount = percent / 100.0f;
 	}
 	
 }
