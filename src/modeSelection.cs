@@ -20,7 +20,7 @@ public class modeSelection : MonoBehaviour {
 	{
 		Hide ();
 		
-		_next.GetComponent<Button> ().interactable = false;
+		_next.interactable = false;
 
 		AdsNetwork.ShowNonIncentiveAd ("startapp");
 	}
@@ -55,7 +55,7 @@ public class modeSelection : MonoBehaviour {
 			PlayerPrefs.SetInt ("huntingMode", 1);
 			Debug.Log ("Hunting Mode....");
 
-			_next.GetComponent<Button> ().interactable = true;
+			_next.interactable = true;
 
 			break;
 		case "fun":
@@ -65,7 +65,7 @@ public class modeSelection : MonoBehaviour {
 			PlayerPrefs.SetInt ("funMode", 1);
 			Debug.Log ("Fun Mode....");
 
-			_next.GetComponent<Button> ().interactable = true;
+			_next.interactable = true;
 
 			break;
 		case "free":
@@ -75,7 +75,7 @@ public class modeSelection : MonoBehaviour {
 			PlayerPrefs.SetInt ("freeMode", 1);
 			Debug.Log ("Free Mode....");
 
-			_next.GetComponent<Button> ().interactable = true;
+			_next.interactable = true;
 
 			break;
 		}
