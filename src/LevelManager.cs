@@ -102,7 +102,7 @@ public class LevelManager : MonoBehaviour {
 			_next.GetComponent<Button> ().interactable = false;
 		}
 		
-		level[val-1].transform.localScale = new Vector3(1f,1f,1f);
+		level[val-1].transform.localScale = Vector3.one;
 		
 	}
 

@@ -31,7 +31,7 @@ public class modeSelection : MonoBehaviour {
 		for (int i = 0; i < modeButton.Length; i++) {
 			
 			modeButton [i].transform.GetChild (0).gameObject.SetActive (false);
-			modeButton [i].transform.localScale = new Vector3 (1, 1, 1);
+			modeButton [i].transform.localScale = Vector3.one;
 
 			PlayerPrefs.SetInt ("huntingMode", 0);
 			PlayerPrefs.SetInt ("funMode", 0);

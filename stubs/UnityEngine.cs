@@ -155,7 +155,7 @@ namespace UnityEngine {
 	public class Transform : Component {
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
-		public Vector3 localScale = new Vector3(1, 1, 1);
+		public Vector3 localScale = Vector3.one;
 		Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
 

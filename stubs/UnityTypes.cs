@@ -253,6 +253,10 @@ namespace UnityEngine {
 			this.z = z;
 		}
 
+		public static Vector3 one {
+			get { return new Vector3(1, 1, 1); }
+		}
+
 		public static Vector3 up {
 			get { return new Vector3(0, 1, 0); }
 		}
