@@ -4,7 +4,7 @@ using UnityEngine.SceneManagement;
 
 public class LevelManager : MonoBehaviour {
 	
-	private int temVal = 1;
+	private int selectedLevel = 1;
 	public GameObject mainPanel;
 	public GameObject loading;
 	public GameObject[] level;
@@ -87,14 +87,14 @@ public class LevelManager : MonoBehaviour {
 		}
 		// A locked level is still enlarged, but it keeps the stored selection and disables Next.
 		if (val <= unLockCount) {
-			temVal = val;
+			selectedLevel = val;
             AudioManager._Instance.buttonSound();
 			if (PlayerPrefs.GetInt("huntingMode") == 1) {
 				PlayerPrefs.SetInt ("hLevelSelection", val);
 			} else if (PlayerPrefs.GetInt ("funMode") == 1) {
 				PlayerPrefs.SetInt("fLevelSelection", val);
 			}
-			replaceImage [temVal - 1].SetActive (true);
+			replaceImage [selectedLevel - 1].SetActive (true);
 			_next.GetComponent<Button> ().interactable = true;
 
 		} else {
