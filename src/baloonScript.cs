@@ -10,7 +10,7 @@ public class baloonScript : MonoBehaviour
 		rb = GetComponent<Rigidbody> ();
 	}
 
-	float val=300;
+	float upwardForce=300;
 	/// <summary>
 	/// Only a trigger tagged FishFront plays the clip and hands the balloon over to physics.
 	/// </summary>
@@ -20,7 +20,7 @@ public class baloonScript : MonoBehaviour
 			AudioManager._Instance.OnHuntingFishSound (clip);
 			// A kinematic body ignores forces, so it is handed to physics before the push.
 			rb.isKinematic = false;
-			rb.AddForce (Vector3.up * val,ForceMode.Acceleration);
+			rb.AddForce (Vector3.up * upwardForce,ForceMode.Acceleration);
 			rb.useGravity = true;
 		}
 	}
